@@ -2,7 +2,7 @@ using Kiln;
 
 namespace SpellTweaks;
 
-public sealed class SpellTweaksMod : Kiln.Mod
+public sealed class SpellTweaksMod : Mod
 {
     public override void OnLoad()
     {
